@@ -49,10 +49,10 @@ namespace Game_Snake
 
         // Метод получения случайных координат поля
         public void setRandCell() {
-            // Next's upper bound is exclusive: columns 0..30 map 0 to 30, rows 0..17 map 0 to 20,
-            // so row 18 and 19 are never chosen.
+            // Next's upper bound is exclusive: columns 0..30 map 0 to 30, rows 1..17 leave rows 18
+            // to 20 for the three segments a new snake stacks below its head.
             Column = Game.rnd.Next(0, Field.WIDTH + 1);
-            Row = Game.rnd.Next(0, Field.HEIGHT - 2);
+            Row = Game.rnd.Next(1, Field.HEIGHT - 2);
         }
 
         // Перегрузка операторов равенства и неравенства

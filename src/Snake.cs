@@ -51,6 +51,9 @@ namespace Game_Snake {
             gr.FillRectangles(b2, body);
             gr.DrawRectangle(p, head);
             gr.FillRectangle(b, head);
+            p.Dispose();
+            b.Dispose();
+            b2.Dispose();
         }
 
         // Направление движения змейки
