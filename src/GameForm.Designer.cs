@@ -11,10 +11,10 @@ namespace Game_Snake
         private System.Windows.Forms.ToolStripStatusLabel sbi_Score;
         private System.Windows.Forms.ToolStripStatusLabel sbi_SpeedLabel;
         private System.Windows.Forms.ToolStripStatusLabel sbi_Speed;
-        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel5;
+        private System.Windows.Forms.ToolStripStatusLabel sbi_SpeedSeparator;
         private System.Windows.Forms.Timer tmr_SnakeRun;
         private System.Windows.Forms.ToolStripStatusLabel sbi_Pause;
-        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel1;
+        private System.Windows.Forms.ToolStripStatusLabel sbi_ScoreSeparator;
 
         protected override void Dispose(bool disposing)
         {
@@ -34,10 +34,10 @@ namespace Game_Snake
             this.stb_ScoreBoard = new System.Windows.Forms.StatusStrip();
             this.sbi_ScoreLabel = new System.Windows.Forms.ToolStripStatusLabel();
             this.sbi_Score = new System.Windows.Forms.ToolStripStatusLabel();
-            this.toolStripStatusLabel1 = new System.Windows.Forms.ToolStripStatusLabel();
+            this.sbi_ScoreSeparator = new System.Windows.Forms.ToolStripStatusLabel();
             this.sbi_SpeedLabel = new System.Windows.Forms.ToolStripStatusLabel();
             this.sbi_Speed = new System.Windows.Forms.ToolStripStatusLabel();
-            this.toolStripStatusLabel5 = new System.Windows.Forms.ToolStripStatusLabel();
+            this.sbi_SpeedSeparator = new System.Windows.Forms.ToolStripStatusLabel();
             this.sbi_Pause = new System.Windows.Forms.ToolStripStatusLabel();
             this.tmr_SnakeRun = new System.Windows.Forms.Timer(this.components);
             this.stb_ScoreBoard.SuspendLayout();
@@ -48,10 +48,10 @@ namespace Game_Snake
             this.stb_ScoreBoard.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.sbi_ScoreLabel,
             this.sbi_Score,
-            this.toolStripStatusLabel1,
+            this.sbi_ScoreSeparator,
             this.sbi_SpeedLabel,
             this.sbi_Speed,
-            this.toolStripStatusLabel5,
+            this.sbi_SpeedSeparator,
             this.sbi_Pause});
             this.stb_ScoreBoard.Location = new System.Drawing.Point(0, 440);
             this.stb_ScoreBoard.Name = "stb_ScoreBoard";
@@ -71,11 +71,11 @@ namespace Game_Snake
             this.sbi_Score.Size = new System.Drawing.Size(35, 17);
             this.sbi_Score.Text = "score";
             // 
-            // toolStripStatusLabel1
+            // sbi_ScoreSeparator
             // 
-            this.toolStripStatusLabel1.Name = "toolStripStatusLabel1";
-            this.toolStripStatusLabel1.Size = new System.Drawing.Size(28, 17);
-            this.toolStripStatusLabel1.Text = "   |   ";
+            this.sbi_ScoreSeparator.Name = "sbi_ScoreSeparator";
+            this.sbi_ScoreSeparator.Size = new System.Drawing.Size(28, 17);
+            this.sbi_ScoreSeparator.Text = "   |   ";
             // 
             // sbi_SpeedLabel
             // 
@@ -89,11 +89,11 @@ namespace Game_Snake
             this.sbi_Speed.Size = new System.Drawing.Size(38, 17);
             this.sbi_Speed.Text = "speed";
             // 
-            // toolStripStatusLabel5
+            // sbi_SpeedSeparator
             // 
-            this.toolStripStatusLabel5.Name = "toolStripStatusLabel5";
-            this.toolStripStatusLabel5.Size = new System.Drawing.Size(28, 17);
-            this.toolStripStatusLabel5.Text = "   |   ";
+            this.sbi_SpeedSeparator.Name = "sbi_SpeedSeparator";
+            this.sbi_SpeedSeparator.Size = new System.Drawing.Size(28, 17);
+            this.sbi_SpeedSeparator.Text = "   |   ";
             // 
             // sbi_Pause
             // 
