@@ -9,7 +9,7 @@ namespace Game_Snake {
         static Point begin;
 
         public Field()
-            : this(20, 20) {
+            : this(STEP, STEP) {
         }
 
         public Field(int left, int top)
