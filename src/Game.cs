@@ -19,16 +19,15 @@ namespace Game_Snake {
             diamond = new Diamond();
             snake = new Snake();
             direction = Direction.None;
-            // True so the first paint keeps the food already placed by Diamond's constructor and
-            // rolls a new one.
+            // True so the first paint rolls a new food position in place of the one Diamond's
+            // constructor placed.
             newFood = true;
             speed = 0;
         }
         // Метод получения случайного цвета
         static public Color getColor() {
             // Upper bound is exclusive, so any of the ten colours can come back.
-            int rndIndex = rnd.Next(0, arrColor.Length);
-            return arrColor[rndIndex];
+            return arrColor[rnd.Next(0, arrColor.Length)];
         }
 
         public Field field;
